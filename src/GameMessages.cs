@@ -1,0 +1,4 @@
+public static class GameMessages {
+
+    public const string TowerClaimed = "TowerClaimed";
+}

@@ -1,0 +1,4 @@
+public class GameSessionRunner : Singleton<GameSessionRunner> {
+
+    public GameState CurrentState;
+}

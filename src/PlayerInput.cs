@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PlayerInput : MonoBehaviour {
+
+    public Color PlayerColor;
+    public GameObject ClaimParticle;
+}
