@@ -92,6 +92,7 @@ public class Tower : MonoBehaviour {
         }
 
         CurrentOwner = currentClaimant;
+        IsClaimed = true;
         
         MessageDispatcher.SendMessage(GameMessages.TowerClaimed, 0f);
         
@@ -105,7 +106,7 @@ public class Tower : MonoBehaviour {
         }
         
         claimerEffect = Instantiate(CurrentOwner.ClaimParticle);
-        claimerEffect.transform.position = transform.position;
+        claimerEffect.transform.position = claimerEffectPosition.position;
         AudioSource.PlayClipAtPoint(activateSound, transform.position, 1f);
     }
 
