@@ -1,4 +1,4 @@
-// The start: it plays the engine's part, building a session and a tower, telling it who comes near and running frames.
+// The start: it plays the engine's part, and no more, for one tower.
 using System;
 using com.ootii.Messages;
 using UnityEngine;
