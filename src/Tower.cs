@@ -101,13 +101,14 @@ public class Tower : MonoBehaviour {
             Destroy(claimerEffect);
         }
         
+        AudioSource.PlayClipAtPoint(activateSound, transform.position, 1f);
+        
         if (!claimerEffectPosition || !CurrentOwner.ClaimParticle) {
             return;
         }
         
         claimerEffect = Instantiate(CurrentOwner.ClaimParticle);
         claimerEffect.transform.position = claimerEffectPosition.position;
-        AudioSource.PlayClipAtPoint(activateSound, transform.position, 1f);
     }
 
     private void ResetClaimProgress() {
